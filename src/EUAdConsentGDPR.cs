@@ -6,10 +6,6 @@ public class EUAdConsentGDPR : MonoBehaviour
 {
     //this script is add to gameObject which is dont destroy on load 
     public static EUAdConsentGDPR EUAdsConsentGDPRProgram = null;
-    /// <summary>
-    /// Awake never reads adsconsentkey back, so on later launches this stays NonPersonalised
-    /// whatever was saved.
-    /// </summary>
     public AdsConsent UserChoice = AdsConsent.NonPersonalised;
 
     void Awake()
@@ -46,6 +42,7 @@ public class EUAdConsentGDPR : MonoBehaviour
         {
             //defining that we have intialised the ads.
             PlayerPrefs.SetInt("adsintialise", 1);
+            UserChoice = PlayerPrefs.GetString("adsconsentkey") == "pa" ? AdsConsent.Personalised : AdsConsent.NonPersonalised;
             //if user is not first time loading then goto the next scene.
             SceneManager.LoadScene(1);
         }
