@@ -26,7 +26,7 @@ namespace UnityEngine
 	{
 		public Transform transform;
 		public bool activeSelf = true;
-		public GameObject(string name = null) => transform = new Transform { gameObject = this };
+		public GameObject() => transform = new Transform { gameObject = this };
 		public void SetActive(bool value) => activeSelf = value;
 		public T AddComponent<T>() where T : Component, new()
 		{
@@ -54,7 +54,7 @@ namespace UnityEngine
 		}
 		public static void DeleteAll()
 		{
-			Prefs.Clear();
+			prefs = new();
 			File.Delete(FileName);
 		}
 	}
