@@ -21,7 +21,7 @@ public class EUAdConsentGDPR : MonoBehaviour
         if (PlayerPrefs.GetInt("uservisit") == 0)
         {
             //this below if condition is for, checking the user if he is form europe or not
-            if (TimeZone.CurrentTimeZone.StandardName.Contains("Europe"))
+            if (TimeZoneInfo.Local.Id.Contains("Europe"))
             {
                 //defining that the we have not intialised the ads in game.
                 PlayerPrefs.SetInt("adsintialise", 0);

@@ -25,6 +25,8 @@ public class Tests
 	[Fact]
 	public void FirstLaunchInEuropeAsksThenSavesTheChoice()
 	{
+		Launch("Europe/London");
+		Assert.True(panel.activeSelf);
 		var consent = Launch("Europe/Paris");
 		Assert.True(panel.activeSelf);
 		Assert.Equal(-1, SceneManager.LoadedScene);
