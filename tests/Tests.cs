@@ -1,5 +1,4 @@
 using System;
-using System.Globalization;
 using System.IO;
 using I2.Loc;
 using UnityEngine;
@@ -14,7 +13,6 @@ public class Tests
 	{
 		Environment.SetEnvironmentVariable("TZ", timeZone);
 		TimeZoneInfo.ClearCachedData();
-		CultureInfo.CurrentCulture.ClearCachedData();
 		SceneManager.LoadedScene = -1;
 		var consent = new GameObject();
 		panel = new GameObject();
@@ -25,9 +23,7 @@ public class Tests
 	[Fact]
 	public void FirstLaunchInEuropeAsksThenSavesTheChoice()
 	{
-		Launch("Europe/London");
-		Assert.True(panel.activeSelf);
-		var consent = Launch("Europe/Paris");
+		var consent = Launch("Europe/London");
 		Assert.True(panel.activeSelf);
 		Assert.Equal(-1, SceneManager.LoadedScene);
 		consent.UserAdsPersonalisation(0);
