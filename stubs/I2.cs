@@ -8,11 +8,11 @@ namespace I2.Loc
 	{
 		static string[] languages;
 		public static string CurrentLanguage;
-		public static bool HasLanguage(string Language, bool AllowDiscartingRegion, bool Initialize, bool SkipDisabled)
+		public static bool HasLanguage(string language, bool allowDiscardingRegion, bool initialize, bool skipDisabled)
 		{
-			if (Initialize)
+			if (initialize)
 				languages ??= File.ReadAllLines(AppContext.BaseDirectory + "Languages.txt");
-			return languages?.Any(l => l == Language || AllowDiscartingRegion && WithoutRegion(l) == WithoutRegion(Language)) == true;
+			return languages?.Any(l => l == language || allowDiscardingRegion && WithoutRegion(l) == WithoutRegion(language)) == true;
 		}
 		static string WithoutRegion(string language) => language.Split(" (")[0];
 	}
