@@ -51,10 +51,10 @@ public class EUAdConsentGDPR : MonoBehaviour
 
 
     // this is called from the user choice panel.
-    public void UserAdsPersonalisation(int i)
+    public void UserAdsPersonalisation(int choice)
     {
-        //if pass i with 0 this means user has not allow for personalised ads. 
-        if (i == 0)
+        //if pass choice with 0 this means user has not allow for personalised ads. 
+        if (choice == 0)
         {
             // Only 0 means non-personalised; any other value, such as 1 or -1, counts as
             // personalised.
